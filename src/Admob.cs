@@ -130,11 +130,8 @@ public class Admob : MonoBehaviour
 		Print ("call loadRewardedVideoAd");
 	}
 
-	/// <summary>
-	/// Always reports true, whatever the ad's real load state is.
-	/// </summary>
 	static public bool isRewardedVideoAdLoaded() {
-		return true;
+		return rewardedVideoAd.Call<bool> ("isLoaded");
 	}
 
 	static public void showRewardedVideoAd() {

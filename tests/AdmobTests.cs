@@ -50,6 +50,20 @@ public class AdmobTests
 	}
 
 	[Fact]
+	public void RewardedVideoIsLoadedOnlyOnceLoadedAndShows ()
+	{
+		string output = Run (() =>
+		{
+			Admob.initRewardedVideoAd ("reward-1");
+			Assert.False (Admob.isRewardedVideoAdLoaded ());
+			Admob.loadRewardedVideoAd ();
+			Assert.True (Admob.isRewardedVideoAdLoaded ());
+			Admob.showRewardedVideoAd ();
+		});
+		Assert.EndsWith ("RewardedVideoAd reward-1 shown\n[GN Admob] call showRewardedVideoAd\n", output);
+	}
+
+	[Fact]
 	public void PromoCallsTheActivity ()
 	{
 		Assert.EndsWith ("showActive\n[GN Admob] show promo\n", Run (Admob.showPromo));
