@@ -69,7 +69,7 @@ namespace UnityEngine
 
 		public T CallStatic<T> (string methodName, params object[] args)
 		{
-			return Wrap<T> (Invoke (BindingFlags.InvokeMethod, methodName, args));
+			return Call<T> (methodName, args);
 		}
 
 		public T GetStatic<T> (string fieldName)
