@@ -106,8 +106,15 @@ public class Admob : MonoBehaviour
 		// 80 is the Android Gravity value for BOTTOM, so the banner container is pinned to the
 		// bottom edge; -1/-2 are MATCH_PARENT width and WRAP_CONTENT height.
 		bannerLayoutParams.Set<int>("gravity", 80);
-		// Each call adds a new container view and reattaches the same AdView, so calling
-		// initBannerAd twice adds the banner to a second parent.
+		// Each call adds a new container view; a later call first takes the previous one off the
+		// screen and places a new AdView, as a view has one parent and an AdView takes its unit id once.
+		AndroidJavaObject oldLayout = BannerAd.Call<AndroidJavaObject> ("getParent");
+		if (oldLayout != null)
+		{
+			oldLayout.Call<AndroidJavaObject> ("getParent").Call ("removeView", oldLayout);
+			BannerAd.Call ("destroy");
+			BannerAd = new AndroidJavaObject ("com.google.android.gms.ads.AdView", activityContext);
+		}
 		activityContext.Call ("addContentView", bannerLayout, bannerLayoutParams);
 		AndroidJavaObject bannerParams = new AndroidJavaObject ("android.widget.LinearLayout$LayoutParams", -1, -1);
 		bannerLayout.Call ("addView", BannerAd, bannerParams);

@@ -36,8 +36,11 @@ namespace com.unity3d.player
 			action ();
 		}
 
-		public void addContentView (object view, android.widget.FrameLayout.LayoutParams layoutParams)
+		readonly android.widget.FrameLayout content = new android.widget.FrameLayout ();
+
+		public void addContentView (android.view.View view, android.widget.FrameLayout.LayoutParams layoutParams)
 		{
+			content.addView (view, layoutParams);
 			Console.WriteLine (view.GetType ().Name + " added at gravity " + layoutParams.gravity);
 		}
 
@@ -49,15 +52,41 @@ namespace com.unity3d.player
 	}
 }
 
-namespace android.widget
+namespace android.view
 {
-	public class LinearLayout
+	// A view has one parent at a time: adding one that has a parent throws, as on Android.
+	public class View
 	{
-		public LinearLayout (object context)
+		internal ViewGroup parent;
+
+		public ViewGroup getParent ()
 		{
+			return parent;
+		}
+	}
+
+	public class ViewGroup : View
+	{
+		public void addView (View child, object layoutParams)
+		{
+			if (child.parent != null)
+				throw new InvalidOperationException ("The specified child already has a parent.");
+			child.parent = this;
 		}
 
-		public void addView (object child, LayoutParams layoutParams)
+		public void removeView (View child)
+		{
+			child.parent = null;
+			Console.WriteLine (child.GetType ().Name + " removed");
+		}
+	}
+}
+
+namespace android.widget
+{
+	public class LinearLayout : android.view.ViewGroup
+	{
+		public LinearLayout (object context)
 		{
 		}
 
@@ -69,7 +98,7 @@ namespace android.widget
 		}
 	}
 
-	public class FrameLayout
+	public class FrameLayout : android.view.ViewGroup
 	{
 		public class LayoutParams
 		{
@@ -100,7 +129,8 @@ namespace com.google.android.gms.ads
 		public static readonly AdSize BANNER = new AdSize ();
 	}
 
-	public class Ad
+	// A view, since AdView is one.
+	public class Ad : global::android.view.View
 	{
 		string unitId;
 		bool loaded;
@@ -127,6 +157,12 @@ namespace com.google.android.gms.ads
 		{
 			if (loaded)
 				Console.WriteLine (GetType ().Name + " " + unitId + " shown");
+		}
+
+		public void destroy ()
+		{
+			loaded = false;
+			Console.WriteLine (GetType ().Name + " " + unitId + " destroyed");
 		}
 	}
 

@@ -52,7 +52,7 @@ namespace UnityEngine
 
 		static T Wrap<T> (object result)
 		{
-			if (typeof (T) == typeof (AndroidJavaObject))
+			if (typeof (T) == typeof (AndroidJavaObject) && result != null)
 				return (T)(object)new AndroidJavaObject (result.GetType (), result);
 			return (T)result;
 		}

@@ -31,6 +31,9 @@ public class AdmobTests
 	{
 		Assert.EndsWith ("LinearLayout added at gravity 80\nAdView banner-1 loaded\n[GN Admob] initBannerAd\n",
 			Run (() => Admob.initBannerAd ("banner-1")));
+		// A second call replaces the banner rather than adding the same AdView to a second parent.
+		Assert.EndsWith ("LinearLayout removed\nAdView banner-1 destroyed\nLinearLayout added at gravity 80\nAdView banner-2 loaded\n[GN Admob] initBannerAd\n",
+			Run (() => { Admob.initBannerAd ("banner-1"); Admob.initBannerAd ("banner-2"); }));
 	}
 
 	[Fact]
