@@ -85,7 +85,7 @@ public class Admob : MonoBehaviour
 	}
 
 	/// <summary>
-	/// /// 固定広告（BannerAd）
+	/// 固定広告（BannerAd）
 	/// </summary>
 	/// 
 	static public void initBannerAd(string uid){
